@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using Game_Platform;
+using Xunit;
+
+// The tests read what the stand-ins print to the console, so they run one at a time.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+/// <summary>
+/// The game's sample data, and a run of one channel's calls with what it prints.
+/// </summary>
+static class Channel
+{
+	public static readonly object[] Role = { "10001", "Zhaoyun", "35", "3", "S3", "1765700000", "1765710000", "levelUp", "520", "4", "Shu" };
+
+	public static readonly object[] Pay = { "10001", 60, "60元宝", "150", "1", "Zhaoyun", "S3", "sgdemo", "notify", "O0001",
+	                                        "3", "custom", "p12", "p13", "p14", "p15", "p16" };
+
+	public static PlatformBase Set (GAME_PLATFORM channel)
+	{
+		PlatformMgr.instance.packageName = "sgdemo";
+		PlatformMgr.instance.SetPlatform (channel);
+		return PlatformMgr.instance.platform;
+	}
+
+	/// <summary>
+	/// Runs the calls on the channel's adapter and returns what they print, one call a line.
+	/// </summary>
+	public static string Run (GAME_PLATFORM channel, Action<PlatformBase> calls)
+	{
+		PlatformBase platform = Set (channel);
+		TextWriter console = Console.Out;
+		StringWriter output = new StringWriter ();
+		Console.SetOut (output);
+		try {
+			calls (platform);
+		} finally {
+			Console.SetOut (console);
+		}
+		return output.ToString ().Replace ("\r\n", "\n");
+	}
+}
