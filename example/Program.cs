@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.InteropServices;
 using Game_Platform;
 
 /// <summary>
@@ -16,6 +18,9 @@ public static class Program
 		PlatformBase platform = PlatformMgr.instance.platform;
 		if (platform == null)
 			return Usage ();
+		// Links the chosen channel's SDK, as the app would: the iOS adapters bind to "__Internal".
+		NativeLibrary.SetDllImportResolver (typeof(PlatformBase).Assembly, (name, assembly, searchPath) =>
+			name == "__Internal" ? NativeLibrary.Load (Path.Combine (Path.GetDirectoryName (assembly.Location), "ios", platform.GetType ().Name + ".so")) : IntPtr.Zero);
 
 		Console.WriteLine ("GetPackageName: " + platform.GetPackageName ());
 		Console.WriteLine ("GetBundleID: " + platform.GetBundleID ());
