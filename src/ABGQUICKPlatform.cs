@@ -78,9 +78,7 @@ namespace Game_Platform
 
 		public  override void SubmitUserConfig(params object[] paramList)
 		{
-			// The guard checks for 8 parameters, but both the log line and the native call read
-			// indices up to 10 and 9.
-			if (paramList.Length < 8)
+			if (paramList.Length < 11)
 				return;
 			Debug.Log("SubmitUserConfig:" + paramList [0] + "  __  ___ "
 			                       + paramList [1] + "  __  ___ "

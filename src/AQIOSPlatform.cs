@@ -67,9 +67,7 @@ namespace Game_Platform
 		/// </summary>
 		public override void SubmitUserConfig (params object[] paramList)
 		{
-			// The guard allows 8 parameters but index 9 is read below, so a list of 8 or 9 entries
-			// throws IndexOutOfRangeException.
-			if (paramList.Length < 8)
+			if (paramList.Length < 10)
 				return;
 			
 			// Arguments are reordered for the native signature: index 3 is server ID, 4 server

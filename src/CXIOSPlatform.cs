@@ -66,8 +66,7 @@ namespace Game_Platform
 		/// </summary>
 		public override void SubmitUserConfig (params object[] paramList)
 		{
-			// Index 9 is read below while the guard allows 8 entries; a shorter list throws.
-			if (paramList.Length < 8)
+			if (paramList.Length < 10)
 				return;
 			
 			APPSSubmitUserGameData (paramList [0].ToString (), paramList [1].ToString (), paramList [3].ToString (), paramList [4].ToString (), paramList [2].ToString (), paramList [9].ToString (), paramList [7].ToString (), paramList [5].ToString ());
@@ -85,8 +84,6 @@ namespace Game_Platform
 		/// </summary>
 		public override bool IsPaying (string productId)
 		{
-			// The lookup prefix here comes from PlatformMgr, while Pay uses GetBundleID(); these
-			// two can build different store IDs for the same product.
 			string info = GetPayInfo (productId, Game_Platform.PlatformMgr.instance.packageName);
 			
 			string[] data = info.Split ('|');
@@ -103,9 +100,7 @@ namespace Game_Platform
 			if (paramList.Length < 14)
 				return;
 			
-			// GetBundleID() returns an empty string, so the store ID takes the form "SGC__...".
-			// For example, "101" gives "SGC__m1t4g250".
-			string info = GetPayInfo ((string)paramList [3], GetBundleID ());
+			string info = GetPayInfo ((string)paramList [3], PlatformMgr.instance.packageName);
 			string[] data = info.Split ('|');
 			// data[1] fails for an unknown product ID because the lookup returned an empty string.
 			APPSPay (Setting.APPPAY_WAY,

@@ -77,8 +77,7 @@ namespace Game_Platform
 		/// </summary>
 		public override void SubmitUserConfig (params object[] paramList)
 		{
-			// The guard permits 8 entries, yet index 9 is read, so lists shorter than 10 throw.
-			if (paramList.Length < 8)
+			if (paramList.Length < 10)
 				return;
 			
 			// Index 5 is not forwarded because this native signature has no register-time

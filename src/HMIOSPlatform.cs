@@ -73,8 +73,7 @@ namespace Game_Platform
 		/// </summary>
 		public override void SubmitUserConfig (params object[] paramList)
 		{
-			// Index 9 is read while only 8 entries are required, so shorter lists throw.
-			if (paramList.Length < 8)
+			if (paramList.Length < 10)
 				return;
 			
 			APPSSubmitUserGameData (paramList [0].ToString (), paramList [1].ToString (), paramList [3].ToString (), paramList [4].ToString (), paramList [2].ToString (), paramList [9].ToString (), paramList [7].ToString ());

@@ -70,8 +70,6 @@ public class SFRZIOSPlatform : PlatformBase
 
 	public override bool IsPaying(string productId)
 	{
-		// The lookup here uses the manager's package name, while Pay uses GetBundleID(). The two
-		// produce the same store id only when those values agree.
 		string str=GetPayInfo(productId,PlatformMgr.instance.packageName);
 		string[] strArr=str.Split('|');
 		return APPIsPaying(strArr[0]);
@@ -85,7 +83,7 @@ public class SFRZIOSPlatform : PlatformBase
     {
         if (paramList.Length < 14)
             return;
-        string str = GetPayInfo((string)paramList[3], GetBundleID());
+        string str = GetPayInfo((string)paramList[3], PlatformMgr.instance.packageName);
         string[] strArr = str.Split('|');
         // The order sent is: pay way, store id, sequence number, notify URL, price, order id,
         // second notify URL, content.
