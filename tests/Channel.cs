@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using Game_Platform;
 using Xunit;
@@ -38,5 +39,22 @@ static class Channel
 			Console.SetOut (console);
 		}
 		return output.ToString ().Replace ("\r\n", "\n");
+	}
+
+	/// <summary>
+	/// Runs the built example for the channel in a child process, as the app with that channel's
+	/// native SDK, and returns what it prints.
+	/// </summary>
+	public static string RunExample (GAME_PLATFORM channel)
+	{
+		ProcessStartInfo start = new ProcessStartInfo ("dotnet") { RedirectStandardOutput = true };
+		start.ArgumentList.Add (Path.Combine (AppContext.BaseDirectory, "Example.dll"));
+		start.ArgumentList.Add (channel.ToString ());
+		using (Process example = Process.Start (start)) {
+			string output = example.StandardOutput.ReadToEnd ();
+			example.WaitForExit ();
+			Assert.Equal (0, example.ExitCode);
+			return output;
+		}
 	}
 }
