@@ -38,7 +38,7 @@ static class Channel
 		} finally {
 			Console.SetOut (console);
 		}
-		return output.ToString ().Replace ("\r\n", "\n");
+		return output.ToString ();
 	}
 
 	/// <summary>
