@@ -59,7 +59,7 @@ public class AndroidTests
 	[InlineData (GAME_PLATFORM.ShFyssg, "HXSubmitUserConfig(10001, Zhaoyun, 35, 3, S3, 1765700000, 1765710000, levelUp)\n")]
 	public void SubmitUserConfig_SendsTheRoleValues (GAME_PLATFORM channel, string expected)
 	{
-		Assert.Equal (expected, Channel.Run (channel, p => p.SubmitUserConfig (Channel.Role)));
+		Assert.Equal (expected, Channel.Run (channel, p => p.SubmitUserConfig (Program.Role)));
 	}
 
 	[Theory]
@@ -69,7 +69,7 @@ public class AndroidTests
 	[InlineData (GAME_PLATFORM.ShFyssg, "HXPay(10001, 60, 60元宝, 150, 1, Zhaoyun, 水煮群雄-官方版, S3, sgdemo, notify, O0001, 3, p16, custom, p12, p13)\n")]
 	public void Pay_SendsThePayValuesWithTheDisplayName (GAME_PLATFORM channel, string expected)
 	{
-		Assert.Equal (expected, Channel.Run (channel, p => p.Pay (Channel.Pay)));
+		Assert.Equal (expected, Channel.Run (channel, p => p.Pay (Program.Pay)));
 		Assert.False (PlatformMgr.instance.platform.IsPaying ("150"));
 	}
 

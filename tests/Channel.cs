@@ -8,18 +8,13 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// The game's sample data, and a run of one channel's calls with what it prints.
+/// A run of one channel's calls with the example's sample data, and what it prints.
 /// </summary>
 static class Channel
 {
-	public static readonly object[] Role = { "10001", "Zhaoyun", "35", "3", "S3", "1765700000", "1765710000", "levelUp", "520", "4", "Shu" };
-
-	public static readonly object[] Pay = { "10001", 60, "60元宝", "150", "1", "Zhaoyun", "S3", "sgdemo", "notify", "O0001",
-	                                        "3", "custom", "p12", "p13", "p14", "p15", "p16" };
-
 	public static PlatformBase Set (GAME_PLATFORM channel)
 	{
-		PlatformMgr.instance.packageName = "sgdemo";
+		PlatformMgr.instance.packageName = Program.PackageName;
 		PlatformMgr.instance.SetPlatform (channel);
 		return PlatformMgr.instance.platform;
 	}

@@ -25,8 +25,8 @@ public class GuardTests
 	public void ShortLists_AreDropped (GAME_PLATFORM channel, int payValues, int roleValues)
 	{
 		Assert.Equal ("", Channel.Run (channel, p => {
-			p.Pay (Channel.Pay [..(payValues - 1)]);
-			p.SubmitUserConfig (Channel.Role [..(roleValues - 1)]);
+			p.Pay (Program.Pay [..(payValues - 1)]);
+			p.SubmitUserConfig (Program.Role [..(roleValues - 1)]);
 			p.DownloadGame ("http://localhost/dl");
 		}));
 	}
