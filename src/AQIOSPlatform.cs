@@ -11,9 +11,9 @@ namespace Game_Platform
 	public class AQIOSPlatform : PlatformBase
 	{
 		/// <summary>
-		/// Never assigned in the shown code, so product IDs are built with the initial empty value.
+		/// The package name from PlatformMgr, which product IDs are built with.
 		/// </summary>
-		private string k_packageName = string.Empty; 
+		private string k_packageName { get { return PlatformMgr.instance.packageName; } }
 
 		[DllImport("__Internal")]
 		private static extern void APPSInit (string appid, string appkey, string channelId, string privateKey, string cpID, string curVersion);
@@ -57,8 +57,6 @@ namespace Game_Platform
 		/// </summary>
 		public override void Login ()
 		{
-			// Login reads the package name from PlatformMgr, while the pay lookups use
-			// k_packageName, so the two can differ.
 			APPSLogin (PlatformMgr.instance.packageName, Setting.NOTIFY_URL1, Setting.ABORDER_URL, Setting.AUTO_LOGIN.ToString ());
 		}
 

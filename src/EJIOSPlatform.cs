@@ -11,9 +11,9 @@ namespace Game_Platform
 	{
 
 		/// <summary>
-		/// Never assigned in the shown code; Login, IsPaying and Pay all read this empty value.
+		/// The package name from PlatformMgr, which Login, IsPaying and Pay all read.
 		/// </summary>
-		private string packageName = string.Empty; 
+		private string packageName { get { return PlatformMgr.instance.packageName; } }
 
         
 		#region 本地包沙

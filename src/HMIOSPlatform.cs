@@ -11,10 +11,10 @@ namespace Game_Platform
 	public class HMIOSPlatform : PlatformBase
 	{
 		/// <summary>
-		/// Never assigned in the shown code, so the store IDs built for pay and pending checks use
-		/// an empty channel segment.
+		/// The package name from PlatformMgr, the channel segment of the store IDs built for pay
+		/// and pending checks.
 		/// </summary>
-		private string HMChannelName = string.Empty;
+		private string HMChannelName { get { return PlatformMgr.instance.packageName; } }
 
 		#region HM本地SDK
 		[DllImport("__Internal")]
@@ -64,7 +64,6 @@ namespace Game_Platform
 		/// </summary>
 		public override void Login ()
 		{
-			// Login uses the PlatformMgr package name, not HMChannelName.
 			APPSLogin (PlatformMgr.instance.packageName, Setting.NOTIFY_URL1, Setting.ABORDER_URL, Setting.AUTO_LOGIN.ToString ());
 		}
 

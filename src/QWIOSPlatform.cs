@@ -33,9 +33,9 @@ public class QWIOSPlatform : PlatformBase
 	
 	
 	/// <summary>
-	/// Used as the package part of store product ids. It is never assigned after construction.
+	/// Used as the package part of store product ids: the package name from PlatformMgr.
 	/// </summary>
-	private string gameString = string.Empty;
+	private string gameString { get { return PlatformMgr.instance.packageName; } }
 	public QWIOSPlatform()
 	{
 		

@@ -24,19 +24,19 @@ public class IosTests
 	             "APPIsPaying(SGC_mb6_t1g60)", "APPSPay(10001, 3, sgdemo, 9, SGC_mb6_t1g60, 60, O0001)")]
 	[InlineData (GAME_PLATFORM.AqXxsgzz, null, "APPSLogin(sgdemo, {1}, {2}, {3})",
 	             "APPSSubmitUserGameData(10001, Zhaoyun, 3, S3, 35, 4, levelUp, 1765700000)",
-	             "APPIsPaying(SGC__t1g60)", "APPSPay({4}, SGC__t1g60, 9, {0}, 60, O0001, {1}, 60元宝)")]
+	             "APPIsPaying(SGC_sgdemo_t1g60)", "APPSPay({4}, SGC_sgdemo_t1g60, 9, {0}, 60, O0001, {1}, 60元宝)")]
 	[InlineData (GAME_PLATFORM.CxQmsg, "APPSInit(, , )", "APPSLogin(sgdemo, {1}, {2}, {3})",
 	             "APPSSubmitUserGameData(10001, Zhaoyun, 3, S3, 35, 4, levelUp, 1765700000)",
 	             "APPIsPaying(SGC_sgdemo_t1g60)", "APPSPay({4}, SGC_sgdemo_t1g60, 9, {0}, 60, O0001, {1})")]
-	[InlineData (GAME_PLATFORM.EjCjsg, null, "APPSLogin(, {1}, {2}, {3})",
+	[InlineData (GAME_PLATFORM.EjCjsg, null, "APPSLogin(sgdemo, {1}, {2}, {3})",
 	             "APPSSubmitUserGameData(10001, Zhaoyun, 3, S3, 35, 4, levelUp)",
-	             "APPIsPaying(SGC__t1g60)", "APPSPay({4}, SGC__t1g60, 9, {0}, 60, O0001, {1})")]
+	             "APPIsPaying(SGC_sgdemo_t1g60)", "APPSPay({4}, SGC_sgdemo_t1g60, 9, {0}, 60, O0001, {1})")]
 	[InlineData (GAME_PLATFORM.HMIOSA, "APPSInit(YOUR_APP_ID, YOUR_APP_KEY)", "APPSLogin(sgdemo, {1}, {2}, {3})",
 	             "APPSSubmitUserGameData(10001, Zhaoyun, 3, S3, 35, 4, levelUp)",
-	             "APPIsPaying(SGC__t1g60)", "APPSPay({4}, SGC__t1g60, 9, {0}, 60, O0001, {1})")]
+	             "APPIsPaying(SGC_sgdemo_t1g60)", "APPSPay({4}, SGC_sgdemo_t1g60, 9, {0}, 60, O0001, {1})")]
 	[InlineData (GAME_PLATFORM.QWIOSA, null, "APPSLogin(sgdemo, {1}, {2}, {3})",
 	             "APPSSubmitUserGameData(10001, Zhaoyun, 3, S3, 35, 4, levelUp, 1765700000)",
-	             "APPIsPaying(SGC__t1g60)", "APPSPay(SGC__t1g60, 9, {0}, 60, O0001, {1}, 60元宝)")]
+	             "APPIsPaying(SGC_sgdemo_t1g60)", "APPSPay(SGC_sgdemo_t1g60, 9, {0}, 60, O0001, {1}, 60元宝)")]
 	[InlineData (GAME_PLATFORM.SfSgdld, "APPSInit(, , )", "APPSLogin(sgdemo, {1}, {2}, {3})",
 	             "APPSSubmitUserGameData(10001, Zhaoyun, 3, S3, 35, 4, levelUp, 1765700000)",
 	             "APPIsPaying(SGC_sgdemo_t1g60)", "APPSPay({4}, SGC_sgdemo_t1g60, 9, {0}, 60, O0001, {1}, 60元宝)")]
