@@ -13,7 +13,7 @@ namespace Game_Platform
 		/// <summary>
 		/// The package name from PlatformMgr, which product IDs are built with.
 		/// </summary>
-		private string k_packageName { get { return PlatformMgr.instance.packageName; } }
+		private string packageName { get { return PlatformMgr.instance.packageName; } }
 
 		[DllImport("__Internal")]
 		private static extern void APPSInit (string appid, string appkey, string channelId, string privateKey, string cpID, string curVersion);
@@ -93,7 +93,7 @@ namespace Game_Platform
 		{
 			// An unknown product ID yields an empty string; Split then gives one empty element, so
 			// an empty product ID is sent to the native check.
-			string info = GetPayInfo (productId, k_packageName);
+			string info = GetPayInfo (productId, packageName);
 
 			string[] data = info.Split ('|');
 
@@ -111,7 +111,7 @@ namespace Game_Platform
 			
 			// Index 3 must be a string and index 1 a boxed int; any other type makes the casts
 			// throw InvalidCastException.
-			string info = GetPayInfo ((string)paramList [3], k_packageName);
+			string info = GetPayInfo ((string)paramList [3], packageName);
 			// For an unknown product there is no data[1], so this path throws
 			// IndexOutOfRangeException.
 			string[] data = info.Split ('|');

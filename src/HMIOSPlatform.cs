@@ -14,7 +14,7 @@ namespace Game_Platform
 		/// The package name from PlatformMgr, the channel segment of the store IDs built for pay
 		/// and pending checks.
 		/// </summary>
-		private string HMChannelName { get { return PlatformMgr.instance.packageName; } }
+		private string packageName { get { return PlatformMgr.instance.packageName; } }
 
 		#region HM本地SDK
 		[DllImport("__Internal")]
@@ -92,7 +92,7 @@ namespace Game_Platform
 		{
 			// An unknown product ID yields an empty string, and the native pending check then
 			// receives an empty ID.
-			string info = GetPayInfo (productId, HMChannelName);
+			string info = GetPayInfo (productId, packageName);
 			
 			string[] data = info.Split ('|');
 			
@@ -110,7 +110,7 @@ namespace Game_Platform
 			
 			// An unknown product ID makes data[1] throw, and the casts require a string at index 3
 			// and an int at index 1.
-			string info = GetPayInfo ((string)paramList [3], HMChannelName);
+			string info = GetPayInfo ((string)paramList [3], packageName);
 			string[] data = info.Split ('|');
 			APPSPay (Setting.APPPAY_WAY,
                 data [0],

@@ -35,7 +35,7 @@ public class QWIOSPlatform : PlatformBase
 	/// <summary>
 	/// Used as the package part of store product ids: the package name from PlatformMgr.
 	/// </summary>
-	private string gameString { get { return PlatformMgr.instance.packageName; } }
+	private string packageName { get { return PlatformMgr.instance.packageName; } }
 	public QWIOSPlatform()
 	{
 		
@@ -70,7 +70,7 @@ public class QWIOSPlatform : PlatformBase
 	{
 		// An unknown product code gives an empty string. Split then yields one empty element, so
 		// an empty id is queried.
-		string str=GetPayInfo(productId,gameString);
+		string str=GetPayInfo(productId,packageName);
 		string[] strArr=str.Split('|');
 		return APPIsPaying(strArr[0]);
 	}
@@ -83,7 +83,7 @@ public class QWIOSPlatform : PlatformBase
     {
         if (paramList.Length < 14)
             return;
-        string str = GetPayInfo((string)paramList[3], gameString);
+        string str = GetPayInfo((string)paramList[3], packageName);
         string[] strArr = str.Split('|');
         // strArr[0] is the store product id and strArr[1] is the item's sequence number. Index 1
         // is the price, 9 the order id and 2 the pay content.
