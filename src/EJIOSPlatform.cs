@@ -18,7 +18,7 @@ namespace Game_Platform
         
 		#region 本地包沙
 		[DllImport("__Internal")]
-		private static extern void APPSInit (string appID, string appKey, int subChannelld);
+		private static extern void APPSInit (string appID, string appKey, int subChannelId);
         
 		[DllImport("__Internal")]
 		private static extern void APPSLogin (string packagename, string appPayUrl, string aborder_url, string auto_login);
