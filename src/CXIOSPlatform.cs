@@ -84,7 +84,7 @@ namespace Game_Platform
 		/// </summary>
 		public override bool IsPaying (string productId)
 		{
-			string info = GetPayInfo (productId, Game_Platform.PlatformMgr.instance.packageName);
+			string info = GetPayInfo (productId, PlatformMgr.instance.packageName);
 			
 			string[] data = info.Split ('|');
 			

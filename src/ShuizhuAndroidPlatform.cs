@@ -17,7 +17,7 @@ public class ShuizhuAndroidPlatform : PlatformBase
 
     public override void Init()
     {
-        AndroidSDKHelper.FuncCall("HXInit", UnityEngine.SystemInfo.deviceUniqueIdentifier);
+        AndroidSDKHelper.FuncCall("HXInit", SystemInfo.deviceUniqueIdentifier);
     }
 
     public override void Login()
